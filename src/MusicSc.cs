@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public partial class MusicSc : MonoBehaviour
+{
+    void Awake()
+    {
+        if (instance != null)
+        {
+            Destroy(gameObject);
+        }
+        else {
+            // The first instance survives scene loads; any later copy destroys itself.
+            instance = this;
+            GameObject.DontDestroyOnLoad(gameObject);
+        }
+    }
+}
