@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class LooseCollider : MonoBehaviour
 {
+    SceneLoader sceneloader;
     void OnTriggerEnter2D(Collider2D trigger)
     {
         // Looked up on each trigger rather than cached at start.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class MusicSc : MonoBehaviour
 {
+    static MusicSc instance;
     void Awake()
     {
         if (instance != null)

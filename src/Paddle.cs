@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class paddle : MonoBehaviour
 {
+    public bool Autostart;
+    ball Ball;
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class ball : MonoBehaviour
 {
+    paddle Paddle;
+    Vector3 paddletoBallVector;
+    bool hasstarted;
     // Start is called before the first frame update
     void Start()
     {

@@ -3,6 +3,12 @@ using UnityEngine;
 
 public partial class brick : MonoBehaviour
 {
+    public static int breakablecount;
+    public int maxhits;
+    public AudioClip crack;
+    public GameObject smoke;
+    int timehits;
+    SceneLoader sceneloader;
     // Start is called before the first frame update
     void Start()
     {
