@@ -13,7 +13,6 @@ public class SceneLoader : MonoBehaviour
     }
     public void LoadLooseScene()
     {
-        int CurrentSceneIndex = SceneManager.GetActiveScene().buildIndex;
         SceneManager.LoadScene("Lose screen");
         brick.breakablecount = 0;
     }
