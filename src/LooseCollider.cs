@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class LooseCollider : MonoBehaviour
+public class LooseCollider : MonoBehaviour
 {
     SceneLoader sceneloader;
     void OnTriggerEnter2D(Collider2D trigger)

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class MusicSc : MonoBehaviour
+public class MusicSc : MonoBehaviour
 {
     static MusicSc instance;
     void Awake()

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class paddle : MonoBehaviour
+public class paddle : MonoBehaviour
 {
     public bool Autostart;
     ball Ball;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ball : MonoBehaviour
+public class ball : MonoBehaviour
 {
     paddle Paddle;
     Vector3 paddletoBallVector;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public partial class brick : MonoBehaviour
+public class brick : MonoBehaviour
 {
     public static int breakablecount;
     public int maxhits;
